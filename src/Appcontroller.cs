@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Appcontroller : MonoBehaviour {
+    public static int Selected_stall;
+}
