@@ -33,7 +33,6 @@ public class play_button : MonoBehaviour {
 
     void OnMouseUp()
     {
-        // Always loads build index 2.
-        SceneManager.LoadScene(2);
+        SceneManager.LoadScene(scenetoload);
     }
 }

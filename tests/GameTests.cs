@@ -1,4 +1,6 @@
 using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 public class GameTests
@@ -22,4 +24,12 @@ public class GameTests
 	[InlineData("tap: stall 4, scene 4")]
 	public void EachJobPrintsItsLine(string line) => Assert.Contains(line, Printed);
 
+	[Fact]
+	public void PlayButtonLoadsScenetoload()
+	{
+		var play = new GameObject().AddComponent<play_button>();
+		play.scenetoload = 5;
+		play.SendMessage("OnMouseUp");
+		Assert.Equal(5, SceneManager.Requested);
+	}
 }
