@@ -91,7 +91,7 @@ namespace UnityEngine
 		public static void Frame(float dt)
 		{
 			Time += dt;
-			var scripts = Objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+			var scripts = Objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (var script in scripts)
 			{
 				if (!script.started) { script.started = true; script.SendMessage("Start"); }
