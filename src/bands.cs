@@ -8,10 +8,9 @@ public class bands : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        string m_StringName=y;
-        if (PlayerPrefs.HasKey(m_StringName))
+        if (PlayerPrefs.HasKey(y))
         {
-            x = PlayerPrefs.GetInt(m_StringName);
+            x = PlayerPrefs.GetInt(y);
         }
         else
         {
